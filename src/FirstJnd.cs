@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Selects option 1, saves it under "jnd", and needs a JndChange object in the scene.
+/// </summary>
+public class FirstJnd : TouchClass
+{
+	
+	int jnd;
+	JndChange Number_one;
+	public Camera MainCamera;
+	public AudioClip ButtonClick;
+	public override void OnTouchBeganTouch()
+	{
+		
+		AudioSource.PlayClipAtPoint (ButtonClick, MainCamera.transform.position);
+		touch2Watch = currTouch;
+		
+	}
+	
+	
+	
+	
+	public override void OnTouchEnded()
+	{
+		if (currTouch == touch2Watch)
+		{
+			
+			Number_one = FindObjectOfType<JndChange>();
+			PreviewLabs.PlayerPrefs.SetInt("jnd", 1);
+			Number_one.Jnd(1);
+			
+		}
+		
+	}
+	
+	
+}

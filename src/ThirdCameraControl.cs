@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class ThirdCameraControl : MonoBehaviour {
+		public CarList CarListtClass;
+		public Camera camera1; 
+		private Transform target;
+	// Use this for initialization
+	void Start () {
+	WhatIScar();
+	camera1.transform.position=transform.position;
+	camera1.transform.rotation=transform.rotation;
+	}
+	void LateUpdate(){
+		  
+		// Only rotation changes each frame; position stays where Start set it.
+		camera1.transform.LookAt(target);
+	}
+	void WhatIScar(){
+	// The saved Cars value must be a valid CarsArray index.
+	int array=PreviewLabs.PlayerPrefs.GetInt("Cars");
+	 target=CarListtClass.CarsArray[array].transform;
+	}
+	
+	
+}

@@ -1,0 +1,94 @@
+using UnityEngine;
+
+/// <summary>
+/// Race countdown; it is turned off in the "Twon" scene and runs only after the start countdown
+/// sets the flag.
+/// </summary>
+public class TimerScript : MonoBehaviour {
+
+	public float time;
+
+
+	
+	public GUIText TimeInStart;
+	public bool isTimeIntheBeginStart;
+	public GameObject TouchDrive;
+	public GameObject TimeOverAR;
+	public GameObject TimeOverEN;
+	public CarList CarListtClass;
+	public AudioClip ClockTick;
+	private  bool ClockTickOn ;
+	int i_car;
+
+
+	void Awake(){
+		isTimeIntheBeginStart = false;
+		i_car = PreviewLabs.PlayerPrefs.GetInt ("Cars");
+
+	}
+
+
+	void Update()
+	{
+		if(Application.loadedLevelName == "Twon")
+		{
+
+			this.enabled = false;
+
+
+		}
+
+		else if(isTimeIntheBeginStart)
+	{
+
+			time -= Time.deltaTime;
+			// The minute value divides by 120, not 60, and Convert rounds; 150 seconds gives 1.
+			int minutes = System.Convert.ToInt32 (time / 120);
+			int seconds = System.Convert.ToInt32(time % 60);
+			// This value is the hundredths of a second; for example 12.34 gives 34.
+			int miliseconds = System.Convert.ToInt32((time * 100) % 100);
+
+
+		
+
+			// The tick sound starts once, when fewer than a minute-value of 1 remains.
+			if(minutes < 1 && !ClockTickOn ){
+				AudioSource.PlayClipAtPoint(ClockTick, Vector3.zero, 0.4f);
+				ClockTickOn = true;
+			}
+
+			if(time > 0)
+			{
+				TimeInStart.text =  string.Format("{0:00}:{1:00}:{2:00}", minutes , seconds, miliseconds  );
+			}
+			else
+			{
+
+				TouchDrive.SetActive(false);
+				// Uses the saved "Cars" index, which must lie inside CarsArray.
+				CarListtClass.CarsArray[i_car].SetActive(false);
+				isTimeIntheBeginStart = false;
+
+				int lang = PreviewLabs.PlayerPrefs.GetInt("Lang");
+				if(lang == 1)
+				{
+					TimeOverAR.SetActive(true);	
+					// Destroys the first "One shot audio" object found, the temporary source
+					// PlayClipAtPoint creates, to stop the ticking.
+					GameObject ClockTicked = GameObject.Find ("One shot audio");
+					Destroy (ClockTicked);
+				}
+				else{
+					TimeOverEN.SetActive(true);	
+					GameObject ClockTicked = GameObject.Find ("One shot audio");
+					Destroy (ClockTicked);
+				}
+				
+
+			}
+		}
+
+		
+	}
+
+}
