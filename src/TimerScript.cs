@@ -42,9 +42,9 @@ public class TimerScript : MonoBehaviour {
 	{
 
 			time -= Time.deltaTime;
-			// The minute value divides by 120, not 60, and Convert rounds; 150 seconds gives 1.
-			int minutes = System.Convert.ToInt32 (time / 120);
-			int seconds = System.Convert.ToInt32(time % 60);
+			// Whole minutes left and whole seconds of that minute, both cut down; 150 seconds gives 02:30.
+			int minutes = (int)(time / 60);
+			int seconds = (int)(time % 60);
 			// This value is the hundredths of a second; for example 12.34 gives 34.
 			int miliseconds = System.Convert.ToInt32((time * 100) % 100);
 
