@@ -106,25 +106,32 @@ static class Program
 	{
 		int number;
 		if (value == null)
+		{
 			Console.WriteLine(PreviewLabs.PlayerPrefs.HasKey(key) ? key + "=" + PreviewLabs.PlayerPrefs.GetString(key) : key + " unset");
-		else if (int.TryParse(value, out number))
+			return;
+		}
+		if (int.TryParse(value, out number))
 			PreviewLabs.PlayerPrefs.SetInt(key, number);
 		else
 			PreviewLabs.PlayerPrefs.SetString(key, value);
-		if (value != null) PreviewLabs.PlayerPrefs.Flush();
+		PreviewLabs.PlayerPrefs.Flush();
+	}
+
+	/// <summary>The object of that name, active or not, or null.</summary>
+	static GameObject Named(string name)
+	{
+		return Engine.Objects.FirstOrDefault(o => o.name == name);
 	}
 
 	static GameObject Existing(string name)
 	{
-		GameObject gameObject = Engine.Objects.FirstOrDefault(o => o.name == name);
-		if (gameObject == null) throw new Exception("no object " + name);
-		return gameObject;
+		return Named(name) ?? throw new Exception("no object " + name);
 	}
 
 	/// <summary>The object of that name, made if missing with a rectangle of its own on the screen.</summary>
 	static GameObject Obj(string name)
 	{
-		GameObject gameObject = Engine.Objects.FirstOrDefault(o => o.name == name);
+		GameObject gameObject = Named(name);
 		if (gameObject != null) return gameObject;
 		gameObject = new GameObject(name);
 		((GUITexture)gameObject.AddComponent(typeof(GUITexture))).pixelInset = new Rect(rectangles++ * 20, 0, 10, 10);
