@@ -73,7 +73,7 @@ static class Program
 				break;
 			case "video":
 				if (AdColony.OnVideoFinished == null) throw new Exception("no video was shown");
-				AdColony.OnVideoFinished(true);
+				AdColony.OnVideoFinished(words.Length < 2 || bool.Parse(words[1]));
 				break;
 			case "show":
 				Show();

@@ -49,8 +49,8 @@ public override void OnTouchEnded()
 	void OnVideoFinished(bool ad_shown)
 	{
 
-		// vid holds the date of the last rewarded video, so only one reward per day.
-		if(PreviewLabs.PlayerPrefs.HasKey("vid")&&PreviewLabs.PlayerPrefs.GetString("vid")==theDate)
+		// vid holds the date of the last rewarded video, so only one reward per day; an ad that was not shown gives none.
+		if(!ad_shown || PreviewLabs.PlayerPrefs.HasKey("vid")&&PreviewLabs.PlayerPrefs.GetString("vid")==theDate)
 		{
 
 		}else

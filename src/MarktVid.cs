@@ -41,8 +41,8 @@ public class MarktVid : TouchClass
 
 	void OnVideoFinished(bool ad_shown)
 	{
-		// A stored "vid" equal to today means the reward was already given, so nothing is added.
-		if(PreviewLabs.PlayerPrefs.HasKey("vid") && PreviewLabs.PlayerPrefs.GetString("vid") == theDate)
+		// An ad that was not shown, or a stored "vid" equal to today (the reward was already given), adds nothing.
+		if(!ad_shown || PreviewLabs.PlayerPrefs.HasKey("vid") && PreviewLabs.PlayerPrefs.GetString("vid") == theDate)
 		{
 
 		}

@@ -19,9 +19,9 @@ public class RewardTests
 	public void VideoRewardComesAfterTheVideoOnceADay(string component)
 	{
 		string folder = Host.NewFolder();
-		string[] lines = Host.RunIn(folder, "add V " + component, "tap V", "pref _D_ollers", "video", "tap V", "video",
-			"pref _D_ollers", "pref vid");
-		Assert.Equal(2, lines.Count(l => l == "ShowVideoAd"));
+		string[] lines = Host.RunIn(folder, "add V " + component, "tap V", "video false", "pref _D_ollers", "tap V", "video",
+			"tap V", "video", "pref _D_ollers", "pref vid");
+		Assert.Equal(3, lines.Count(l => l == "ShowVideoAd"));
 		Assert.Equal(new[] { "_D_ollers unset", "_D_ollers=1000", "vid=" + DateTime.Now.ToString("MM/dd/yyyy") },
 			lines.Where(l => l.Contains('=') || l.EndsWith("unset")));
 		lines = Host.RunIn(folder, "add V " + component, "tap V", "video", "pref _D_ollers");
