@@ -1,5 +1,5 @@
 // Stand-in for the AdColony video ad service, which is not rebuilt: ShowVideoAd only prints, and
-// the host calls OnVideoFinished when the video that was shown plays to its end.
+// the host calls OnVideoFinished when the video that was shown ends: played through, or skipped or failed.
 using System;
 
 public static class AdColony
