@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-/// <summary>Menus, language choice and the car shop's pages (JOBS.md rows 1 to 8, 13, 17, 22).</summary>
+/// <summary>Menus, language choice and the car shop's pages.</summary>
 public class MenuTests
 {
 	[Theory]

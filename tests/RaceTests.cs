@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-/// <summary>The race: pedals, steering, gears, countdown, timer, AI cars and cameras (JOBS.md rows 19 to 21, 23 to 27).</summary>
+/// <summary>The race: pedals, steering, gears, countdown, timer, AI cars and cameras.</summary>
 public class RaceTests
 {
 	static readonly string[] race = { "add Car1 Rigidbody", "add Cars CarList CarsArray=Car1", "add OverAR active=false",

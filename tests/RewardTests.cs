@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Xunit;
 
-/// <summary>Free rewards, levels, stages and rims (JOBS.md rows 9 to 12, 14 to 16, 18).</summary>
+/// <summary>Free rewards, levels, stages and rims.</summary>
 public class RewardTests
 {
 	[Fact]
