@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 
 
@@ -7,7 +6,6 @@ public class BackScript : TouchClass
 {
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
-	static Dictionary<string, int> hd;
 	
 	public override void OnTouchBeganTouch()
 	{
