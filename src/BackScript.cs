@@ -21,7 +21,7 @@ public class BackScript : TouchClass
 	{
 		if (currTouch == touch2Watch)
 		{
-			WhatIsScene();
+			GoBack();
 		}
 		
 	}
@@ -30,7 +30,7 @@ public class BackScript : TouchClass
 	/// <summary>
 	/// Back button targets depend on the current scene; scenes not listed ignore the press.
 	/// </summary>
-	void WhatIsScene(){
+	void GoBack(){
 
 		string sceneName = Application.loadedLevelName;
 

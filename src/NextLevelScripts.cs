@@ -11,7 +11,7 @@ public class NextLevelScripts : TouchClass
 	{
 		if (currTouch == touch2Watch)
 		{
-			WhatIs();
+			LoadNextLevel();
 		}
 		
 		
@@ -21,33 +21,32 @@ public class NextLevelScripts : TouchClass
 	/// <summary>
 	/// The scene name must be a plain integer such as "3", or Convert.ToInt32 throws.
 	/// </summary>
-	void WhatIs(){
-		string LevelName = Application.loadedLevelName;
-		int iLevelName = System.Convert.ToInt32(LevelName);
-		iLevelName ++;
+	void LoadNextLevel(){
+		int nextLevel = System.Convert.ToInt32(Application.loadedLevelName);
+		nextLevel ++;
 		if(PreviewLabs.PlayerPrefs.HasKey("LevelNumber"))
 		{
 
 			int CurrentLevel  = PreviewLabs.PlayerPrefs.GetInt("LevelNumber");
 			// The highest unlocked level only grows; replaying an older level never lowers it.
-			if(iLevelName > CurrentLevel)
+			if(nextLevel > CurrentLevel)
 			{
 				// Unlike the first-time branch, this path does not flush right away.
-				PreviewLabs.PlayerPrefs.SetInt("LevelNumber", iLevelName);
-				Application.LoadLevel(iLevelName.ToString());
+				PreviewLabs.PlayerPrefs.SetInt("LevelNumber", nextLevel);
+				Application.LoadLevel(nextLevel.ToString());
 
 			}
 			else
 			{
-				Application.LoadLevel(iLevelName.ToString());
+				Application.LoadLevel(nextLevel.ToString());
 			}
 
 		}
 		else{
 			
-			PreviewLabs.PlayerPrefs.SetInt("LevelNumber", iLevelName);
+			PreviewLabs.PlayerPrefs.SetInt("LevelNumber", nextLevel);
 			PreviewLabs.PlayerPrefs.Flush();
-			Application.LoadLevel(iLevelName.ToString());
+			Application.LoadLevel(nextLevel.ToString());
 
 		}
 	

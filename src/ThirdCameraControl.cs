@@ -6,7 +6,7 @@ public class ThirdCameraControl : MonoBehaviour {
 		private Transform target;
 	// Use this for initialization
 	void Start () {
-	WhatIScar();
+	FindTarget();
 	camera1.transform.position=transform.position;
 	camera1.transform.rotation=transform.rotation;
 	}
@@ -15,10 +15,9 @@ public class ThirdCameraControl : MonoBehaviour {
 		// Only rotation changes each frame; position stays where Start set it.
 		camera1.transform.LookAt(target);
 	}
-	void WhatIScar(){
+	void FindTarget(){
 	// The saved Cars value must be a valid CarsArray index.
-	int array=PreviewLabs.PlayerPrefs.GetInt("Cars");
-	 target=CarListtClass.CarsArray[array].transform;
+	 target=CarListtClass.CarsArray[PreviewLabs.PlayerPrefs.GetInt("Cars")].transform;
 	}
 	
 	
