@@ -7,7 +7,7 @@ public class FirstJnd : TouchClass
 {
 	
 	int jnd;
-	JndChange Number_one;
+	JndChange jndChange;
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
 	public override void OnTouchBeganTouch()
@@ -26,9 +26,9 @@ public class FirstJnd : TouchClass
 		if (currTouch == touch2Watch)
 		{
 			
-			Number_one = FindObjectOfType<JndChange>();
+			jndChange = FindObjectOfType<JndChange>();
 			PreviewLabs.PlayerPrefs.SetInt("jnd", 1);
-			Number_one.Jnd(1);
+			jndChange.Jnd(1);
 			
 		}
 		

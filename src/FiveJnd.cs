@@ -7,7 +7,7 @@ public class FiveJnd : TouchClass
 {
 	
 	int jnd;
-	JndChange Number_one;
+	JndChange jndChange;
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
 	public override void OnTouchBeganTouch()
@@ -26,9 +26,9 @@ public class FiveJnd : TouchClass
 		if (currTouch == touch2Watch)
 		{
 			
-			Number_one = FindObjectOfType<JndChange>();
+			jndChange = FindObjectOfType<JndChange>();
 			PreviewLabs.PlayerPrefs.SetInt("jnd", 5);
-			Number_one.Jnd(5);
+			jndChange.Jnd(5);
 			
 		}
 		

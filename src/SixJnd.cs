@@ -7,7 +7,7 @@ public class SixJnd : TouchClass
 {
 	
 	int jnd;
-	JndChange Number_one;
+	JndChange jndChange;
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
 	public override void OnTouchBeganTouch()
@@ -26,9 +26,9 @@ public class SixJnd : TouchClass
 		if (currTouch == touch2Watch)
 		{
 			
-			Number_one = FindObjectOfType<JndChange>();
+			jndChange = FindObjectOfType<JndChange>();
 			PreviewLabs.PlayerPrefs.SetInt("jnd", 6);
-			Number_one.Jnd(6);
+			jndChange.Jnd(6);
 			
 		}
 		

@@ -7,7 +7,7 @@ public class ThirdJnd : TouchClass
 {
 	
 	int jnd;
-	JndChange Number_one;
+	JndChange jndChange;
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
 	public override void OnTouchBeganTouch()
@@ -29,9 +29,9 @@ public class ThirdJnd : TouchClass
 			if (currTouch == touch2Watch)
 			{
 				
-				Number_one = FindObjectOfType<JndChange>();
+				jndChange = FindObjectOfType<JndChange>();
 				PreviewLabs.PlayerPrefs.SetInt("jnd", 3);
-				Number_one.Jnd(3);
+				jndChange.Jnd(3);
 				
 			}
 			

@@ -7,7 +7,7 @@ public class secondJnd : TouchClass
 {
 	
 	int jnd;
-	JndChange Number_one;
+	JndChange jndChange;
 	public Camera MainCamera;
 	public AudioClip ButtonClick;
 	public override void OnTouchBeganTouch()
@@ -28,9 +28,9 @@ public class secondJnd : TouchClass
 			if (currTouch == touch2Watch)
 			{
 				
-				Number_one = FindObjectOfType<JndChange>();
+				jndChange = FindObjectOfType<JndChange>();
 				PreviewLabs.PlayerPrefs.SetInt("jnd", 2);
-				Number_one.Jnd(2);
+				jndChange.Jnd(2);
 				
 			}
 			
