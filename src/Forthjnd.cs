@@ -26,14 +26,11 @@ public class Forthjnd : TouchClass
 		if (currTouch == touch2Watch)
 		{
 
-			if (currTouch == touch2Watch)
-			{
-				
-				jndChange = FindObjectOfType<JndChange>();
-				PreviewLabs.PlayerPrefs.SetInt("jnd", 4);
-				jndChange.Jnd(4);
-				
-			}
+			
+			jndChange = FindObjectOfType<JndChange>();
+			PreviewLabs.PlayerPrefs.SetInt("jnd", 4);
+			jndChange.Jnd(4);
+			
 			
 		}
 	}

@@ -26,14 +26,11 @@ public class ThirdJnd : TouchClass
 		if (currTouch == touch2Watch)
 		{
 
-			if (currTouch == touch2Watch)
-			{
-				
-				jndChange = FindObjectOfType<JndChange>();
-				PreviewLabs.PlayerPrefs.SetInt("jnd", 3);
-				jndChange.Jnd(3);
-				
-			}
+			
+			jndChange = FindObjectOfType<JndChange>();
+			PreviewLabs.PlayerPrefs.SetInt("jnd", 3);
+			jndChange.Jnd(3);
+			
 			
 		}
 	}

@@ -25,14 +25,11 @@ public class secondJnd : TouchClass
 	{
 		if (currTouch == touch2Watch)
 		{
-			if (currTouch == touch2Watch)
-			{
-				
-				jndChange = FindObjectOfType<JndChange>();
-				PreviewLabs.PlayerPrefs.SetInt("jnd", 2);
-				jndChange.Jnd(2);
-				
-			}
+			
+			jndChange = FindObjectOfType<JndChange>();
+			PreviewLabs.PlayerPrefs.SetInt("jnd", 2);
+			jndChange.Jnd(2);
+			
 			
 		}
 	}
