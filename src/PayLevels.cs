@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Level select button; j holds the highest unlocked level, and level 1 is always playable.
+/// Level select button; highestLevel holds the highest unlocked level, and level 1 is always playable.
 /// </summary>
 public class PayLevels : TouchClass
 {
-	int j;
+	int highestLevel;
 	[Range(1, 6)]
 	public int PayLevel_Numbers;
 	public AudioClip ButtonClickUnavailabel;
@@ -19,14 +19,14 @@ public class PayLevels : TouchClass
 		if(PreviewLabs.PlayerPrefs.HasKey("LevelNumber"))
 		{
 
-			// j stays 0 when no level has been saved yet, so only level 1 opens.
-			j = PreviewLabs.PlayerPrefs.GetInt("LevelNumber");
-			if(j > 1)
+			// highestLevel stays 0 when no level has been saved yet, so only level 1 opens.
+			highestLevel = PreviewLabs.PlayerPrefs.GetInt("LevelNumber");
+			if(highestLevel > 1)
 			{
 				// Each unlocked level needs a scene object named by its number, such as "2";
 				// GameObject.Find skips inactive objects and returns null for them, which makes
 				// SetActive throw.
-				for(int i = 2; i <= j; i++)
+				for(int i = 2; i <= highestLevel; i++)
 				{	
 					GameObject image2open = GameObject.Find(i.ToString());
 					image2open.SetActive(true);
@@ -97,9 +97,9 @@ public class PayLevels : TouchClass
 				if (currTouch == touch2Watch)
 				{
 
-					// Level n opens only when j is at least n; otherwise the unavailable sound
+					// Level n opens only when highestLevel is at least n; otherwise the unavailable sound
 					// plays.
-					if(j >= 2)
+					if(highestLevel >= 2)
 					{
 
 						Loading.SetActive(true);
@@ -118,7 +118,7 @@ public class PayLevels : TouchClass
 				if (currTouch == touch2Watch)
 				{
 					
-					if(j >= 3)
+					if(highestLevel >= 3)
 					{
 						
 						Loading.SetActive(true);
@@ -136,7 +136,7 @@ public class PayLevels : TouchClass
 				if (currTouch == touch2Watch)
 				{
 					
-					if(j >= 4)
+					if(highestLevel >= 4)
 					{
 						
 						Loading.SetActive(true);
@@ -154,7 +154,7 @@ public class PayLevels : TouchClass
 				if (currTouch == touch2Watch)
 				{
 					
-					if(j >= 5)
+					if(highestLevel >= 5)
 					{
 						
 						Loading.SetActive(true);
@@ -172,7 +172,7 @@ public class PayLevels : TouchClass
 				if (currTouch == touch2Watch)
 				{
 					
-					if(j >= 6)
+					if(highestLevel >= 6)
 					{
 						
 						Loading.SetActive(true);
