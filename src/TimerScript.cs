@@ -45,8 +45,8 @@ public class TimerScript : MonoBehaviour {
 			// Whole minutes left and whole seconds of that minute, both cut down; 150 seconds gives 02:30.
 			int minutes = (int)(time / 60);
 			int seconds = (int)(time % 60);
-			// This value is the hundredths of a second; for example 12.34 gives 34.
-			int miliseconds = System.Convert.ToInt32((time * 100) % 100);
+			// For example 12.34 seconds gives 34 hundredths.
+			int hundredths = System.Convert.ToInt32((time * 100) % 100);
 
 
 		
@@ -59,7 +59,7 @@ public class TimerScript : MonoBehaviour {
 
 			if(time > 0)
 			{
-				TimeInStart.text =  string.Format("{0:00}:{1:00}:{2:00}", minutes , seconds, miliseconds  );
+				TimeInStart.text =  string.Format("{0:00}:{1:00}:{2:00}", minutes , seconds, hundredths  );
 			}
 			else
 			{

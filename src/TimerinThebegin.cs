@@ -13,7 +13,7 @@ public class TimerinThebegin : MonoBehaviour
 	public GameObject HERE;
 	public GameObject AIcars;
 	public CarList CarListtClass;
-	TimerScript Go_Start_Game;
+	TimerScript raceTimer;
 
 	int time_Integer;
 	int Cars;
@@ -36,7 +36,7 @@ public class TimerinThebegin : MonoBehaviour
 			Cars = PreviewLabs.PlayerPrefs.GetInt ("Cars");
 			CarListtClass.CarsArray [Cars].rigidbody.isKinematic = true;
 			AIcars.SetActive(false);
-			Go_Start_Game = FindObjectOfType<TimerScript>();
+			raceTimer = FindObjectOfType<TimerScript>();
 			
 			
 
@@ -62,7 +62,7 @@ public class TimerinThebegin : MonoBehaviour
 			AIcars.SetActive(true);
 			TimeInStart.text = "Goooooo!";
 			// Starts the race timer; destroying HERE is expected to stop this countdown.
-			Go_Start_Game.isTimeIntheBeginStart = true;
+			raceTimer.isTimeIntheBeginStart = true;
 			Destroy(HERE);
 
 
